@@ -676,19 +676,19 @@ namespace evvonex
 				switch(this.图片格式)
 				{
 					case graphicType.Jpeg:
-						objFiles=objDirInfo.GetFiles("*.jpg");
+						objFiles=objDirInfo.GetFiles("*.Jpg");
 						break;
 					case graphicType.Gif:
-						objFiles=objDirInfo.GetFiles("*.gif");
+						objFiles=objDirInfo.GetFiles("*.Gif");
 						break;
 					case graphicType.Png:
-						objFiles=objDirInfo.GetFiles("*.png");
+						objFiles=objDirInfo.GetFiles("*.Png");
 						break;
 					case graphicType.Bmp:
-						objFiles=objDirInfo.GetFiles("*.bmp");
+						objFiles=objDirInfo.GetFiles("*.Bmp");
 						break;
 					default:
-						objFiles=objDirInfo.GetFiles("*.jpg");
+						objFiles=objDirInfo.GetFiles("*.Jpg");
 						break;
 				}
 				foreach (FileInfo objFile in objFiles)
