@@ -3,9 +3,10 @@ namespace evvonex{
 /// 画出单个字符，并按级别(0无特效,1轻微,2中度,3高度)施加各种特效；级别越高越强，数量随机。
 public class Image_Manage
 {
-	static Random rnd=new Random();
+	// 每个实例一个Random：Random不能同时被多个请求使用。
+	Random rnd=new Random();
 	/// 随机取正负号。
-	static int Sign(){return rnd.Next(2)==0?-1:1;}
+	int Sign(){return rnd.Next(2)==0?-1:1;}
 	/// 新图的每个点取自原图中from给出的位置，落在原图外的点为白色。
 	static Bitmap Remap(Bitmap b,Func<int,int,PointF> from)
 	{

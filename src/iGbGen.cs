@@ -3,7 +3,7 @@ namespace evvonex{
 /// 按gArguments生成验证码文字：[0]最小长度,[1]最大长度,[2]字库,[3]诗库,[4]数字,[5]大写英文,[6]小写英文(1为使用)。
 public class iGbGen
 {
-	// 共用一个Random，连续生成的验证码才互不相同。
+	// 共用一个Random，连续生成的验证码才互不相同；Random不能同时被多个请求使用，故取字时加锁。
 	static Random rnd=new Random();
 	static Encoding gb2312=Encoding.GetEncoding(936);
 	// 诗库：每首诗去掉标点，存为一串字。
@@ -18,6 +18,7 @@ public class iGbGen
 	const string digits="0123456789",upper="ABCDEFGHIJKLMNOPQRSTUVWXYZ",lower="abcdefghijklmnopqrstuvwxyz";
 	public string giveString(int[] gArguments)
 	{
+		lock(rnd){
 		int length=rnd.Next(gArguments[0],gArguments[1]+1);
 		int sources=0;
 		for(int i=2;i<7;i++)sources+=gArguments[i];
@@ -44,6 +45,7 @@ public class iGbGen
 			}
 		}
 		return sb.ToString();
+		}
 	}
 }
 }

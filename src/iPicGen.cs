@@ -7,7 +7,8 @@ public class iPicGen
 	{
 		// The character is drawn first, then the effects run in this fixed order. Slot n of the
 		// effect levels always feeds the n-th step, which matches property slots 13 to 23.
-		Bitmap aBitmap=Manage.ChangeCode(theChar.Word_Char.ToString(),theChar.Font_Char,new SolidBrush(theChar.Color_Char));
+		Bitmap aBitmap;
+		using(SolidBrush aBrush=new SolidBrush(theChar.Color_Char))aBitmap=Manage.ChangeCode(theChar.Word_Char.ToString(),theChar.Font_Char,aBrush);
 		aBitmap=Manage.Rotate(aBitmap,pArguments[0]);
 		aBitmap=Manage.RotateTwist(aBitmap,pArguments[1]);
 		aBitmap=Manage.Incline(aBitmap,pArguments[2]);

@@ -3,7 +3,8 @@ namespace evvonex{
 /// 把各字符的图片从左到右拼成一张图，再加点、加线。mArguments：[0]图片高度,[1]加点级别,[2]加线级别,[3]已拼宽度。
 public class iPicManage
 {
-	static Random rnd=new Random();
+	// 每个实例一个Random：Random不能同时被多个请求使用。
+	Random rnd=new Random();
 	int[] mArguments;
 	List<Bitmap> pics=new List<Bitmap>();
 	public iPicManage(int[] mArguments){this.mArguments=mArguments;}
@@ -14,7 +15,7 @@ public class iPicManage
 		pics.Add(aPic);
 		mArguments[3]+=ScaledWidth(aPic);
 	}
-	static Color RandomColor(){return Color.FromArgb(rnd.Next(200),rnd.Next(200),rnd.Next(200));}
+	Color RandomColor(){return Color.FromArgb(rnd.Next(200),rnd.Next(200),rnd.Next(200));}
 	public Bitmap retrieveFinal()
 	{
 		int width=mArguments[3],height=mArguments[0],x=0;

@@ -108,7 +108,7 @@ namespace evvonex
 		[
 		Browsable(true),
 		Category("文字控制"),
-		DefaultValue(fontType.隶书),
+		DefaultValue(fontType.宋体),
 		Description("验证码显示字体。"),	
 		Bindable(true)
 		]
@@ -546,6 +546,7 @@ namespace evvonex
 		protected override void OnLoad(EventArgs e)
 		{        
 			this.CleanImage();
+			base.OnLoad(e);
 		}
 		/// 公用的Validate方法。
         public void Validate(string pStrCode)
@@ -624,6 +625,7 @@ namespace evvonex
 			someChar.Font_Char =new Font(((fontType)字体).ToString(),userArgueList[0],FontStyle.Regular);
 			iControlCenter ison =new iControlCenter();
 			ison.DistriArgs(userArgueList,someChar);
+			someChar.Font_Char.Dispose();
 			string strValidateCode=ison.getString;
 			try
 			{
@@ -636,6 +638,7 @@ namespace evvonex
 			catch(System.Exception){}
 			Bitmap objBitmap=ison.getPic;
 			 
+		 try{
 		 switch(this.图片格式)
 			{
 				case graphicType.Jpeg:
@@ -654,9 +657,13 @@ namespace evvonex
 					objBitmap.Save(fileUrl,ImageFormat.Jpeg);
 					break;
 			}
-			// The bitmap is disposed right after it is saved, so it cannot be used after this
-			// call.
-			objBitmap.Dispose();		 
+		 }
+		 finally
+		 {
+			// The bitmap is disposed after the save, whether it succeeds or throws, so it cannot be
+			// used after this call.
+			objBitmap.Dispose();
+		 }
 		}
 		/// 清空图片方法。
 		public bool CleanImage()
