@@ -491,13 +491,13 @@ namespace evvonex
 		public Unit IWidth
 		{
 			// An empty width falls back to 100 pixels.
-			get {  Unit intWidth = this.Width; return intWidth == Unit.Empty ? 100 : intWidth; }
+			get { return this.Width == Unit.Empty ? 100 : this.Width; }
 		}
 		[Browsable(false),Description("")]
 		public Unit IHeight
 		{
 			// An empty height falls back to 24 pixels.
-			get { Unit intHeight=this.Height; return intHeight	== Unit.Empty ? 24 : intHeight; }
+			get { return this.Height == Unit.Empty ? 24 : this.Height; }
 		}
 		/// 图片保存格式,包括jpg,gif,png,bmp,其中jpg为默认格式。
 		[
@@ -535,8 +535,7 @@ namespace evvonex
 			// The physical path is kept in ViewState, so a callback writes to the path set during
 			// render.
 			get{  //由于在不同的线程下应用，故不使用会话方式   
-				string s=(String)ViewState["FileUrl"];
-				return s;
+				return (string)ViewState["FileUrl"];
 			}	
 			set{ViewState["FileUrl"]=value;}
 		}
@@ -618,15 +617,14 @@ namespace evvonex
 		public void Generate(string fileUrl)
 		{
 			userArgueList[0]=(int)this.IHeight.Value;
-			THECHAR someChar;
-			someChar=default(THECHAR);
+			THECHAR someChar=default(THECHAR);
 			someChar.Color_Char=Color.Black;
 			// The font size is the control height taken as a number, so 40 gives a 40-point font.
-			someChar.Font_Char =new Font(((fontType)字体).ToString(),userArgueList[0],FontStyle.Regular);
-			iControlCenter ison =new iControlCenter();
-			ison.DistriArgs(userArgueList,someChar);
+			someChar.Font_Char =new Font(字体.ToString(),userArgueList[0],FontStyle.Regular);
+			iControlCenter center =new iControlCenter();
+			center.DistriArgs(userArgueList,someChar);
 			someChar.Font_Char.Dispose();
-			string strValidateCode=ison.getString;
+			string strValidateCode=center.getString;
 			try
 			{
 				// A failure to write the session is ignored, and the picture is still saved.
@@ -636,7 +634,7 @@ namespace evvonex
 				this.Page.Session[this.SessionCode]=strValidateCode;
 			}
 			catch(System.Exception){}
-			Bitmap objBitmap=ison.getPic;
+			Bitmap objBitmap=center.getPic;
 			 
 		 try{
 		 switch(this.图片格式)
@@ -700,11 +698,9 @@ namespace evvonex
 				}
 				foreach (FileInfo objFile in objFiles)
 				{
-					if (objFile.Exists == true)
+					if (objFile.Exists)
 					{
-						DateTime nowTime = DateTime.Now;
-						DateTime createTime = objFile.CreationTime;
-						TimeSpan ts = nowTime - createTime;
+						TimeSpan ts = DateTime.Now - objFile.CreationTime;
 						// Files older than 20 seconds are deleted, and so are files whose name is
 						// 18 characters long, whatever their age.
 						if (ts.TotalSeconds > 20||objFile.Name.Length==18)
