@@ -21,10 +21,10 @@ public void DistriArgs(int[] arg,THECHAR tc){
    workflow(tc);
 }
 public void workflow(THECHAR tc){
-   iPicManage ippm=new iPicManage(mArguments);
-   iPicGen ippg=new iPicGen();
-   iGbGen iggg=new iGbGen();
-   theString=iggg.giveString(gArguments);
+   iPicManage picManage=new iPicManage(mArguments);
+   iPicGen picGen=new iPicGen();
+   iGbGen gbGen=new iGbGen();
+   theString=gbGen.giveString(gArguments);
    theChars=theString.ToCharArray();
    // All characters share one colour and font. Only the character changes in the loop, and
    // pictures are pasted in string order.
@@ -32,10 +32,10 @@ public void workflow(THECHAR tc){
    thecharnotdone.Font_Char=tc.Font_Char;
    for(int i=0;i<theString.Length;i++){
     thecharnotdone.Word_Char=theChars[i];
-    aPic=ippg.retrieveOne(thecharnotdone,pArguments);
-    ippm.pasteOne(aPic);
+    aPic=picGen.retrieveOne(thecharnotdone,pArguments);
+    picManage.pasteOne(aPic);
    }
-   finalPic=ippm.retrieveFinal();
+   finalPic=picManage.retrieveFinal();
 }
 }
 }
