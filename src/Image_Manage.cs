@@ -98,7 +98,7 @@ public class Image_Manage
 		return Remap(b,(x,y)=>new PointF((float)(x+amplitude*Math.Sin(2*Math.PI*y/period+phase)),y));
 	}
 	/// 风化：字上的点随机剥落。
-	public Bitmap Decency(Bitmap b,int level)
+	public Bitmap Weather(Bitmap b,int level)
 	{
 		if(level==0)return b;
 		Bitmap r=(Bitmap)b.Clone();
@@ -107,7 +107,7 @@ public class Image_Manage
 		return r;
 	}
 	/// 模糊：取周围点的平均值。
-	public Bitmap Confuse(Bitmap b,int level)
+	public Bitmap Blur(Bitmap b,int level)
 	{
 		if(level==0)return b;
 		Bitmap r=new Bitmap(b.Width,b.Height);

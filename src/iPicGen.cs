@@ -16,8 +16,8 @@ public class iPicGen
 		aBitmap=Manage.Shadow(aBitmap,pArguments[4]);
 		aBitmap=Manage.Coordinate(aBitmap,pArguments[5]);
 		aBitmap=Manage.LineTwist(aBitmap,pArguments[6]);
-		aBitmap=Manage.Decency(aBitmap,pArguments[7]);
-		aBitmap=Manage.Confuse(aBitmap,pArguments[8]);
+		aBitmap=Manage.Weather(aBitmap,pArguments[7]);
+		aBitmap=Manage.Blur(aBitmap,pArguments[8]);
 		aBitmap=Manage.Mosaic(aBitmap,pArguments[9]);
 		aBitmap=Manage.SmallorLarge(aBitmap,pArguments[10]);
 		return aBitmap;

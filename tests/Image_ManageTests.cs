@@ -10,8 +10,8 @@ public class Image_ManageTests
 	}
 	[Theory]
 	[InlineData("Rotate")][InlineData("RotateTwist")][InlineData("Incline")][InlineData("Scatter")]
-	[InlineData("Shadow")][InlineData("Coordinate")][InlineData("LineTwist")][InlineData("Decency")]
-	[InlineData("Confuse")][InlineData("Mosaic")][InlineData("SmallorLarge")]
+	[InlineData("Shadow")][InlineData("Coordinate")][InlineData("LineTwist")][InlineData("Weather")]
+	[InlineData("Blur")][InlineData("Mosaic")][InlineData("SmallorLarge")]
 	public void EffectChangesPixelsOnlyAboveLevelZero(string effect)
 	{
 		Bitmap character=Character();
